@@ -333,8 +333,8 @@ public class MainForm : Form
             // The licence is registered only after the dialog returns OK. The outcome and its
             // message come from LicenseService.
             var result = LicenseService.RegisterLicense(textBox.Text);
-            MessageBox.Show(result.message, Localization.LicenseDialogTitle, MessageBoxButtons.OK,
-                result.success ? MessageBoxIcon.Information : MessageBoxIcon.Error);
+            MessageBox.Show(result.Message, Localization.LicenseDialogTitle, MessageBoxButtons.OK,
+                result.Success ? MessageBoxIcon.Information : MessageBoxIcon.Error);
         }
     }
 

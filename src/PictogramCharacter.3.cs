@@ -574,7 +574,7 @@ public partial class PictogramCharacter
                 {
                     // The ground window's top is preferred over the raw ground Y, so the sprite
                     // sits exactly on the window's top edge.
-                    Y = groundInfo.Value.bounds.Top - SpriteSize;
+                    Y = groundInfo.Value.rect.Top - SpriteSize;
                 }
                 else
                 {
@@ -768,7 +768,7 @@ public partial class PictogramCharacter
                     (int)X + SpriteSize/2, (int)Y, SpriteSize);
                 if (groundInfo.HasValue)
                 {
-                    Y = groundInfo.Value.bounds.Top - SpriteSize;
+                    Y = groundInfo.Value.rect.Top - SpriteSize;
                 }
                 else
                 {

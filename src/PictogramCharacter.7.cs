@@ -621,15 +621,15 @@ namespace PictoRoam
         {
             // If no anchor is found, the state falls back to Standing, and the swing fields are
             // left unchanged.
-            var anchor = FindWireAnchorPoint(_random.Next(2) == 0, preferUpward: true);
-            if (!anchor.Found)
+            var anchor = FindWireAnchorPoint(_random.Next(2) == 0, preferUp: true);
+            if (!anchor.found)
             {
                 State = PictogramState.Standing;
                 return;
             }
             
-            _wireSwingAnchorX = anchor.X;
-            _wireSwingAnchorY = anchor.Y;
+            _wireSwingAnchorX = anchor.x;
+            _wireSwingAnchorY = anchor.y;
             _wireSwingLength = (float)Math.Sqrt(Math.Pow(X - _wireSwingAnchorX, 2) + Math.Pow(Y - _wireSwingAnchorY, 2));
             
             // 振り子角度を計算

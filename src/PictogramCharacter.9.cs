@@ -9,19 +9,6 @@ namespace PictoRoam;
 /// </summary>
 public partial class PictogramCharacter
 {
-    public const int SpriteSize = 32;
-    private float _climbHugOffsetX;
-    private int _actionTimer;
-    private bool _climbingLeftEdge;
-    private Rectangle? _climbingWindow;
-    private float _runningHighJumpTargetX;
-    private float _runningHighJumpTargetY;
-    private float _runningHighJumpStartX;
-    private float _runningHighJumpStartY;
-    private int _runningHighJumpPhase;
-    private readonly WindowEnumerator _windowEnumerator;
-    private readonly Random _random;
-
     /// <summary>
     /// Chooses the next state once the current action ends. The contextual checks run in a fixed
     /// priority order, and each branch is gated by a random roll, so a failed roll falls through to

@@ -1,6 +1,6 @@
 namespace PictoRoam;
 
-public class PictogramCharacter
+public partial class PictogramCharacter
 {
     public const int SpriteSize = 32;
 

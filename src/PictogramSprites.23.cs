@@ -5,9 +5,8 @@ using System.Linq;
 
 namespace PictoRoam
 {
-    public static class PictogramSprites
+    public static partial class PictogramSprites
     {
-        private const int SpriteSize = 32;
 
         /// <summary>
         /// Each generator returns a new array of 32 by 32 frames, and the caller owns them and must

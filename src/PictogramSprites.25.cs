@@ -10,9 +10,8 @@ namespace PictoRoam;
 /// gimnastyka (belka, ćwiczenia wolne, kółka, drążek, skok) oraz ruchy
 /// tytanowego ramienia (rzut liny, wymach, wybicie, zawieszenie na linach).
 /// </summary>
-public static class PictogramSprites
+public static partial class PictogramSprites
 {
-    private const int SpriteSize = 32;
 
     /// <summary>Balance Beam — 12 klatek, balansowanie na belce z rękami na boki.</summary>
     public static Bitmap[] CreateBalanceBeam()

@@ -12,6 +12,12 @@ public static partial class PictogramSprites
     private const int SpriteSize = 32;
 
     /// <summary>
+    /// The pictogram's body is black with a white outline, so it reads on light and dark windows.
+    /// </summary>
+    private static readonly Color PictogramColor = Color.Black;
+    private static readonly Color OutlineColor = Color.White;
+
+    /// <summary>
     /// Creates the standing pose sprite.
     /// </summary>
     public static Bitmap CreateStanding()

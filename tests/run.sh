@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Builds the program, the desktop stand-in and the tests, then runs every test under Mono on a
+# virtual X display.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/PictoRoam.Tests.csproj -c Release -nologo -v q -clp:ErrorsOnly
+out=tests/bin/Release/net48
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+xvfb-run -a -s "-screen 0 1280x800x24" mono "$runner" "$out/PictoRoam.Tests.dll" -noshadow -parallel none
