@@ -35,16 +35,9 @@ namespace PictoRoam
         // Horizontal mirror of a frame.
         public static Bitmap FlipHorizontal(Bitmap source)
         {
-            Bitmap dest = new Bitmap(source.Width, source.Height);
-            using (Graphics g = Graphics.FromImage(dest))
-            {
-                // A negative source width reads the source right to left, which produces the
-                // mirror without a separate transform step.
-                g.DrawImage(source,
-                    new Rectangle(0, 0, source.Width, source.Height),
-                    new Rectangle(source.Width, 0, -source.Width, source.Height),
-                    GraphicsUnit.Pixel);
-            }
+            // A copy flipped in place: Mono's GDI+ draws nothing for a negative source width.
+            Bitmap dest = (Bitmap)source.Clone();
+            dest.RotateFlip(RotateFlipType.RotateNoneFlipX);
             return dest;
         }
 
