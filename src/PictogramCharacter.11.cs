@@ -62,6 +62,64 @@ namespace PictoRoam
         }
 
         /// <summary>
+        /// Held by the mouse: the figure is Grabbed and put where the cursor holds it.
+        /// </summary>
+        public void DragTo(float x, float y)
+        {
+            if (State != PictogramState.Grabbed)
+            {
+                State = PictogramState.Grabbed;
+                _interactionTarget = null;
+                VelocityX = 0;
+                VelocityY = 0;
+                AnimationFrame = 0;
+            }
+            X = x;
+            Y = y;
+        }
+
+        /// <summary>
+        /// Let go of by the mouse: the figure falls from where it was dropped.
+        /// </summary>
+        public void Release()
+        {
+            StartFalling();
+            VelocityY = 0;
+        }
+
+        /// <summary>
+        /// The anchor of the wire the figure hangs on, for the states that use one.
+        /// </summary>
+        public bool TryGetWireAnchor(out PointF anchor)
+        {
+            switch (State)
+            {
+                case PictogramState.WireAction:
+                    anchor = new PointF(_wireTargetX, _wireTargetY);
+                    return true;
+                case PictogramState.WireSwingLeft:
+                case PictogramState.WireSwingRight:
+                case PictogramState.WireSwingUp:
+                case PictogramState.WireSwingDiagonal:
+                case PictogramState.WireSwingCombo:
+                case PictogramState.WirePendulum:
+                case PictogramState.TitanSwing:
+                    anchor = new PointF(_wireSwingAnchorX, _wireSwingAnchorY);
+                    return true;
+                case PictogramState.TitanGrapple:
+                case PictogramState.TitanAirDash:
+                case PictogramState.TitanMultiWire:
+                case PictogramState.TitanBoost:
+                case PictogramState.TitanWireRecovery:
+                    anchor = new PointF(_titanWireTargetX, _titanWireTargetY);
+                    return true;
+                default:
+                    anchor = PointF.Empty;
+                    return false;
+            }
+        }
+
+        /// <summary>
         /// Enters the falling state from wherever the figure is, with one of the falling poses.
         /// The velocity is kept; callers that want a still start set it afterwards.
         /// </summary>
