@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
-# Builds the program, the desktop stand-in and the tests, then runs every test under Mono on a
+# Builds the program, the desktop stand-in, the sprite exporter and the tests, then runs every
+# test under Mono on a
 # virtual X display.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/PictoRoam.Tests.csproj -c Release -nologo -v q -clp:ErrorsOnly
+dotnet build tools/SpriteExporter -c Release -nologo -v q -clp:ErrorsOnly
 out=tests/bin/Release/net48
 # Settings and licence files go to a fresh per-user folder, never the real one.
 export XDG_DATA_HOME="$(mktemp -d)"
