@@ -1,7 +1,6 @@
 #!/usr/bin/env bash
 # Builds the program, the desktop stand-in, the sprite exporter and the tests, then runs every
-# test under Mono on a
-# virtual X display.
+# test under Mono on a virtual X display.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/PictoRoam.Tests.csproj -c Release -nologo -v q -clp:ErrorsOnly
