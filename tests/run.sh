@@ -9,4 +9,5 @@ out=tests/bin/Release/net48
 # Settings and licence files go to a fresh per-user folder, never the real one.
 export XDG_DATA_HOME="$(mktemp -d)"
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-xvfb-run -a -s "-screen 0 1280x800x24" mono "$runner" "$out/PictoRoam.Tests.dll" -noshadow -parallel none
+xvfb-run -a -s "-screen 0 1280x800x24" mono "$runner" "$out/PictoRoam.Tests.dll" -noshadow -parallel none -xml "$out/results.xml"
+sed -n 's/.*<assembly [^>]*passed="\([0-9]*\)" failed="\([0-9]*\)".*/\1 passed, \2 failed/p' "$out/results.xml"
