@@ -396,7 +396,8 @@ public class MainForm : Form
 
             var form = new CharacterForm(character, OnCharacterRightClick);
             _characterForms.Add(form);
-            form.Show();
+            if (!_idleHidden)
+                form.Show();
         }
     }
 

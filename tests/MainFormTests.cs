@@ -60,9 +60,13 @@ public class MainFormTests : IDisposable
         Invoke(_main, "OnUpdate", null, EventArgs.Empty);
         Assert.False(Forms[0].Visible);
 
+        // Figures added while hidden stay hidden with the others.
+        Menu(0)[2].PerformClick();
+        Assert.All(Forms, form => Assert.False(form.Visible));
+
         Menu(2)[0].PerformClick();
         Invoke(_main, "OnUpdate", null, EventArgs.Empty);
-        Assert.True(Forms[0].Visible);
+        Assert.All(Forms, form => Assert.True(form.Visible));
         Assert.False(Settings.Load().IdleOnlyEnabled);
     }
 
