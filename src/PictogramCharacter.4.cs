@@ -528,7 +528,7 @@ namespace PictoRoam
             }
 
             // The frame index drives the phases: 0-3 run, 4-5 take off, 6-9 airborne, and 10 and
-            // above is the landing pose.
+            // above is the landing pose once the figure is down.
             if (AnimationFrame < 4)
             {
                 float runSpeed = 4f;
@@ -553,7 +553,7 @@ namespace PictoRoam
                 VelocityX = FacingRight ? 6f : -6f;
                 VelocityY = -8f;
             }
-            else if (AnimationFrame < 10)
+            else if (AnimationFrame < 10 || (VelocityY != 0 && _actionTimer <= 100))
             {
                 X += VelocityX;
                 Y += VelocityY;
@@ -922,10 +922,9 @@ namespace PictoRoam
                 AnimationFrame = (AnimationFrame + 1) % SpriteCache.TitanSwingSprites.Length;
             }
 
-            // Screen Y grows downward, so the anchor sits above and the +sin term pushes the angle
-            // away from 0. The swing grows rather than settles, and the 0.998 damping only slows
-            // that growth.
-            _wireSwingAngularVel += 0.002f * (float)Math.Sin(_wireSwingAngle);
+            // Screen Y grows downward, so the anchor sits above and the -sin term pulls the angle
+            // back toward 0. The 0.998 damping slowly settles the swing.
+            _wireSwingAngularVel -= 0.002f * (float)Math.Sin(_wireSwingAngle);
             _wireSwingAngularVel *= 0.998f; // damping
             _wireSwingAngle += _wireSwingAngularVel;
 
