@@ -539,17 +539,16 @@ namespace PictoRoam
                     _wireSwingPhase = 1;
                     _actionTimer = 0;
                     AnimationFrame = 3;
-                    // A positive push moves the angle positive, toward the right of the anchor.
+                    // A negative push moves the angle negative, toward the left of the anchor.
                     // The exit test at line 516 waits for the angle to drop below -1.2.
-                    _wireSwingAngularVel = 0.08f; // give initial push
+                    _wireSwingAngularVel = -0.08f; // give initial push
                 }
             }
             else if (_wireSwingPhase == 1) // SWINGING: arc motion
             {
-                // Adding k·sin(angle) pushes the figure away from straight down, where a real
-                // pendulum would be pulled back toward it. Only the 0.998 damping each tick keeps
-                // this bounded.
-                _wireSwingAngularVel += (0.008f) * (float)Math.Sin(_wireSwingAngle);
+                // Subtracting k·sin(angle) pulls the figure back toward straight down, like a real
+                // pendulum. The 0.998 damping each tick slowly bleeds off speed.
+                _wireSwingAngularVel -= (0.008f) * (float)Math.Sin(_wireSwingAngle);
                 _wireSwingAngularVel *= 0.998f;
                 _wireSwingAngle += _wireSwingAngularVel;
                 
@@ -672,14 +671,14 @@ namespace PictoRoam
                     _wireSwingPhase = 1;
                     _actionTimer = 0;
                     AnimationFrame = 3;
-                    // This mirrors the left swing: the negative push starts the angle falling, yet
-                    // the exit at line 632 waits for the angle to exceed +1.2.
-                    _wireSwingAngularVel = -0.08f;
+                    // This mirrors the left swing: the positive push starts the angle rising
+                    // toward the exit at line 632, which waits for the angle to exceed +1.2.
+                    _wireSwingAngularVel = 0.08f;
                 }
             }
             else if (_wireSwingPhase == 1)
             {
-                _wireSwingAngularVel += (0.008f) * (float)Math.Sin(_wireSwingAngle);
+                _wireSwingAngularVel -= (0.008f) * (float)Math.Sin(_wireSwingAngle);
                 _wireSwingAngularVel *= 0.998f;
                 _wireSwingAngle += _wireSwingAngularVel;
                 
@@ -796,7 +795,7 @@ namespace PictoRoam
             }
             else if (_wireSwingPhase == 1) // Swing upward
             {
-                _wireSwingAngularVel += (0.006f) * (float)Math.Sin(_wireSwingAngle);
+                _wireSwingAngularVel -= (0.006f) * (float)Math.Sin(_wireSwingAngle);
                 _wireSwingAngularVel *= 0.998f;
                 _wireSwingAngle += _wireSwingAngularVel;
                 
@@ -908,14 +907,14 @@ namespace PictoRoam
                     _wireSwingPhase = 1;
                     _actionTimer = 0;
                     AnimationFrame = 4;
-                    // The push points away from the anchor's side, the same sign convention as the
-                    // left and right swings.
+                    // The push points away from the anchor's side, the opposite sign convention
+                    // from the left and right swings.
                     _wireSwingAngularVel = _wireSwingAnchorX > X ? -0.07f : 0.07f;
                 }
             }
             else if (_wireSwingPhase == 1)
             {
-                _wireSwingAngularVel += (0.007f) * (float)Math.Sin(_wireSwingAngle);
+                _wireSwingAngularVel -= (0.007f) * (float)Math.Sin(_wireSwingAngle);
                 _wireSwingAngularVel *= 0.998f;
                 _wireSwingAngle += _wireSwingAngularVel;
                 
