@@ -40,13 +40,12 @@ namespace PictoRoam
             else if (_wireSwingPhase == 1)
             {
                 // 振り子
-                _wireSwingAngularVel += 0.007f * (float)Math.Sin(_wireSwingAngle);
+                _wireSwingAngularVel -= 0.007f * (float)Math.Sin(_wireSwingAngle);
                 // Multiplying by 0.998 each tick leaves about 0.998^100 ≈ 0.82 of the speed after
                 // 100 ticks, so the arc slowly decays instead of swinging forever.
                 _wireSwingAngularVel *= 0.998f; // 摩擦
                 // The angle is measured from straight down (sin feeds X, cos feeds Y), so 0 means
-                // hanging directly below the anchor. The + sin term pushes the angle away from 0,
-                // so the motion grows rather than settling.
+                // hanging directly below the anchor. The - sin term pulls the angle back toward 0.
                 _wireSwingAngle += _wireSwingAngularVel;
 
                 // Position is recalculated from the anchor every tick, not integrated, so the wire
@@ -120,7 +119,7 @@ namespace PictoRoam
             {
                 // 飛行
                 // 進行方向をむきながら描写
-                _wireSwingAngularVel += 0.007f * (float)Math.Sin(_wireSwingAngle);
+                _wireSwingAngularVel -= 0.007f * (float)Math.Sin(_wireSwingAngle);
                 _wireSwingAngularVel *= 0.998f; // 摩擦
                 _wireSwingAngle += _wireSwingAngularVel;
 
@@ -669,7 +668,7 @@ namespace PictoRoam
                 float prevAngle = _wireSwingAngle;
                 
                 // 振り子物理演算
-                _wireSwingAngularVel += 0.0025f * (float)Math.Sin(_wireSwingAngle);
+                _wireSwingAngularVel -= 0.0025f * (float)Math.Sin(_wireSwingAngle);
                 // Damping of 0.9995 per tick, so the swing lasts long enough to cross the midline
                 // several times.
                 _wireSwingAngularVel *= 0.9995f; // 摩擦減衰（少なく）

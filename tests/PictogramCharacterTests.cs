@@ -130,6 +130,26 @@ public class PictogramCharacterTests
     }
 
     [Fact]
+    public void WirePendulumSwingsToAndFroUnderItsAnchorThenLetsGo()
+    {
+        DesktopLayout.Use("400 300 480 300 Notepad Editor", $"0 {TaskbarTop} 1280 40 Shell_TrayWnd");
+        _enumerator.ForceUpdate();
+        var figure = Add();
+        Place(figure, 600, TaskbarTop - 32, PictogramState.Standing, facingRight: true);
+        Call<object?>(figure, "StartWirePendulum");
+        Assert.Equal(PictogramState.WirePendulum, figure.State);
+
+        var phase = typeof(PictogramCharacter).GetField("_wireSwingPhase", BindingFlags.NonPublic | BindingFlags.Instance)!;
+        for (int tick = 0; tick < 400 && (int)phase.GetValue(figure)! < 2; tick++)
+        {
+            Call<object?>(figure, "UpdateWirePendulum");
+            Assert.InRange(figure.Y, 600, TaskbarTop);
+        }
+
+        Assert.Equal(2, phase.GetValue(figure));
+    }
+
+    [Fact]
     public void WireAnchorIsKeptWithinReachAndOnScreen()
     {
         var figure = Add();
