@@ -314,7 +314,7 @@ namespace PictoRoam
                             if (Math.Abs(deltaX) <= 100 && Math.Abs(deltaY) <= 100)
                             {
                                 X += deltaX;
-                                Y += deltaY;
+                                Y = targetY;
                             }
                         }
                     }

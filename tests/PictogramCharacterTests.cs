@@ -150,6 +150,20 @@ public class PictogramCharacterTests
     }
 
     [Fact]
+    public void FigureSittingOnAWindowIsCarriedWhenTheWindowMoves()
+    {
+        var figure = Add();
+        Place(figure, 600, 400 - 32, PictogramState.Sitting, facingRight: true);
+        figure.Update();
+
+        DesktopLayout.Use("406 403 480 300 Notepad Editor", $"0 {TaskbarTop} 1280 40 Shell_TrayWnd");
+        _enumerator.ForceUpdate();
+        figure.Update();
+
+        Assert.Equal((606f, 403f - 32), (figure.X, figure.Y));
+    }
+
+    [Fact]
     public void WireAnchorIsKeptWithinReachAndOnScreen()
     {
         var figure = Add();
