@@ -192,7 +192,7 @@ public partial class PictogramCharacter
         DetectAndBreakLoop();
 
         // Check if near screen edge and turn around - skip in air states where screen edges shouldn't
-        // cause unexpected turning behavior. Allow edge turning from ground-based states like Walking.
+        // cause unexpected turning behavior. Allow edge turning from ground-based states like Running.
         var screenBounds = Screen.PrimaryScreen!.Bounds;
         bool atLeftEdge = X <= 10;
         bool atRightEdge = X >= screenBounds.Width - SpriteSize - 10;
@@ -201,7 +201,7 @@ public partial class PictogramCharacter
         {
             // Only ground movement states turn around at screen edges
             // The state-specific update methods will handle their own edge behaviors
-            if (State == PictogramState.Walking || State == PictogramState.Running ||
+            if (State == PictogramState.Running ||
                 State == PictogramState.NinjaRun || State == PictogramState.AnimeRun ||
                 State == PictogramState.Skipping || State == PictogramState.Skating ||
                 State == PictogramState.SlowWalk || State == PictogramState.PanicRun ||
@@ -903,7 +903,7 @@ public partial class PictogramCharacter
 
         // Check rock climbing opportunity - restrictive to allow other states to play
         // Only check every 30 ticks
-        if (_actionTimer > 15 && _actionTimer % 30 == 0 &&  // 15 t以上立ってから30 tごとに20%だけ壁登り
+        if (_actionTimer > 15 && _animationTick % 30 == 0 &&  // 15 t以上立ってから30 tごとに20%だけ壁登り
             _windowEnumerator.CanStartRockClimb((int)X, (int)Y, SpriteSize, SpriteSize,
             out bool isLeft, out Rectangle? rockRect) && _random.Next(100) < 20)
         {
@@ -912,7 +912,7 @@ public partial class PictogramCharacter
         }
 
         // Check big jump to wall opportunity
-        if (_actionTimer > 20 && _actionTimer % 40 == 0) // Only check every 40 ticks for 15% chance
+        if (_animationTick % 40 == 0) // Only check every 40 ticks for 15% chance
         {
             var bigJumpTarget = _windowEnumerator.FindBigJumpTarget((int)X, (int)Y, SpriteSize, SpriteSize);
             if (bigJumpTarget != null && _random.Next(100) < 15)

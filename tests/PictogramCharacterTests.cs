@@ -130,6 +130,31 @@ public class PictogramCharacterTests
     }
 
     [Fact]
+    public void FigureWalkingToTheScreenEdgeGoesOnUpToIt()
+    {
+        var figure = Add();
+        Place(figure, 9, TaskbarTop - 32, PictogramState.Walking, facingRight: false);
+
+        figure.Update();
+
+        Assert.Equal(7f, figure.X);
+    }
+
+    [Fact]
+    public void FigureSittingOnAWindowIsCarriedWhenTheWindowMoves()
+    {
+        var figure = Add();
+        Place(figure, 600, 400 - 32, PictogramState.Sitting, facingRight: true);
+        figure.Update();
+
+        DesktopLayout.Use("406 403 480 300 Notepad Editor", $"0 {TaskbarTop} 1280 40 Shell_TrayWnd");
+        _enumerator.ForceUpdate();
+        figure.Update();
+
+        Assert.Equal((606f, 403f - 32), (figure.X, figure.Y));
+    }
+
+    [Fact]
     public void WirePendulumSwingsToAndFroUnderItsAnchorThenLetsGo()
     {
         DesktopLayout.Use("400 300 480 300 Notepad Editor", $"0 {TaskbarTop} 1280 40 Shell_TrayWnd");
@@ -147,20 +172,6 @@ public class PictogramCharacterTests
         }
 
         Assert.Equal(2, phase.GetValue(figure));
-    }
-
-    [Fact]
-    public void FigureSittingOnAWindowIsCarriedWhenTheWindowMoves()
-    {
-        var figure = Add();
-        Place(figure, 600, 400 - 32, PictogramState.Sitting, facingRight: true);
-        figure.Update();
-
-        DesktopLayout.Use("406 403 480 300 Notepad Editor", $"0 {TaskbarTop} 1280 40 Shell_TrayWnd");
-        _enumerator.ForceUpdate();
-        figure.Update();
-
-        Assert.Equal((606f, 403f - 32), (figure.X, figure.Y));
     }
 
     [Fact]
