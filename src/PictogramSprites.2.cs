@@ -391,7 +391,7 @@ public static partial class PictogramSprites
         int legLen = 8;
         int legX = cx + (int)(sinA * legLen);
         int legY = cy + 6 + (int)(cosA * legLen);
-        int legXO = cx - (int)(sinA * legLen);
+        int legXO = cx - (int)(cosA * legLen);
         // The extra +4 here and again at the draw call moves only this leg's end 8 px further
         // down, making the pair uneven; frame 0 puts the legs' ends at y 34 and y 26.
         int legYO = cy + 6 - (int)(cosA * legLen) + 4;
