@@ -154,9 +154,9 @@ namespace PictoRoam
                             float blend = (i - 8) / 8f;
                             float remainingOffset = (1f - blend) * 8;
 
-                            g.FillEllipse(Brushes.Black, cx - 8 + remainingOffset * 0.8f, 4 - remainingOffset * 0.5f, 4f, 4f);
-                            g.FillEllipse(Brushes.Black, cx + 4 - remainingOffset * 0.8f, 4 - remainingOffset * 0.5f, 4f, 4f);
-                            g.FillEllipse(Brushes.Black, cx - 2, 0 + remainingOffset * 0.5f, 4, 4);
+                            g.FillEllipse(Brushes.Black, cx - 8 - remainingOffset * 0.8f, 4 - remainingOffset * 0.5f, 4f, 4f);
+                            g.FillEllipse(Brushes.Black, cx + 4 + remainingOffset * 0.8f, 4 - remainingOffset * 0.5f, 4f, 4f);
+                            g.FillEllipse(Brushes.Black, cx - 2, 0 - remainingOffset * 0.5f, 4, 4);
 
                             // From frame 14 on, the intact head is painted over the converging
                             // fragments so the loop can restart at frame 0 with the same picture.
