@@ -567,8 +567,8 @@ namespace PictoRoam
                 // キャラクターがX軸方向でその前面ウィンドウの範囲内にいるか
                 if (x >= frontRect.Left && x <= frontRect.Right)
                 {
-                    // 前面ウィンドウが現在のウィンドウとY方向で重なっているか
-                    bool coversFloorY = frontRect.Top < rect.Bottom && frontRect.Bottom > rect.Top;
+                    // 前面ウィンドウが床のY座標を覆っているか
+                    bool coversFloorY = frontRect.Top <= groundY && frontRect.Bottom > groundY;
                     if (coversFloorY)
                     {
                         // 覆われている

@@ -66,4 +66,20 @@ public class WindowEnumeratorTests
         Assert.False(enumerator.IsOnGround(100, 500, 32));
         Assert.Null(enumerator.GetGroundWindowInfo(100, 500, 32));
     }
+
+    [Fact]
+    public void AWindowsTopIsGroundUnlessAFrontWindowCoversThatEdge()
+    {
+        DesktopLayout.Use(
+            "700 250 300 200 Notepad Upper front",
+            "400 450 400 300 Notepad Lower front",
+            "300 300 600 300 Notepad Back",
+            "0 760 1280 40 Shell_TrayWnd");
+        var enumerator = new WindowEnumerator(IntPtr.Zero);
+
+        // The lower front window hides only the back window's lower part.
+        Assert.Equal(300, enumerator.FindGroundBelow(500, 200, 32));
+        // The upper front window hides the back window's top edge itself.
+        Assert.Equal(760, enumerator.FindGroundBelow(850, 240, 32));
+    }
 }
