@@ -144,14 +144,12 @@ public partial class PictogramCharacter
         }
 
         var screen = Screen.PrimaryScreen!.Bounds;
-        // The right-edge test uses a literal 32 while the clamp uses SpriteSize. The two agree
-        // only when SpriteSize is 32.
         if (X <= 5)
         {
             X = 5;
             FacingRight = true;
         }
-        else if (X + 32 >= screen.Width - 5)
+        else if (X + SpriteSize >= screen.Width - 5)
         {
             X = screen.Width - SpriteSize - 5;
             FacingRight = false;
@@ -211,7 +209,7 @@ public partial class PictogramCharacter
             X = 5;
             FacingRight = false;
         }
-        else if (X + 32 >= screen.Width - 5)
+        else if (X + SpriteSize >= screen.Width - 5)
         {
             X = screen.Width - SpriteSize - 5;
             FacingRight = true;
@@ -252,7 +250,7 @@ public partial class PictogramCharacter
             X = 5;
             FacingRight = true;
         }
-        else if (X + 32 >= screen.Width - 5)
+        else if (X + SpriteSize >= screen.Width - 5)
         {
             X = screen.Width - SpriteSize - 5;
             FacingRight = false;
@@ -810,7 +808,7 @@ public partial class PictogramCharacter
             X = 5;
             FacingRight = true;
         }
-        else if (X + 32 >= screen.Width - 5)
+        else if (X + SpriteSize >= screen.Width - 5)
         {
             X = screen.Width - SpriteSize - 5;
             FacingRight = false;
@@ -1123,7 +1121,7 @@ public partial class PictogramCharacter
             X = 5;
             FacingRight = true;
         }
-        else if (X + 32 >= screen.Width - 5)
+        else if (X + SpriteSize >= screen.Width - 5)
         {
             X = screen.Width - SpriteSize - 5;
             FacingRight = false;

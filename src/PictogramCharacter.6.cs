@@ -46,11 +46,11 @@ namespace PictoRoam
                 // Check for landing using CENTER of character (Center+16, not Center)
                 int checkCenterX = (int)X + 16;
                 // Probes from the sprite's horizontal centre (X + 16) so a window edge under only
-                // one foot does not count as ground; 32 is passed as the probe height.
-                int? landingGround = _windowEnumerator.FindGroundBelowForLanding(checkCenterX, (int)Y, 32);
-                // During frame 3 the sprite bottom (Y + 32) must already reach the surface; after
-                // the animation ends, line 66 allows it to stop up to 5 px short.
-                if (landingGround.HasValue && (Y + 32 >= landingGround.Value))
+                // one foot does not count as ground; SpriteSize is passed as the probe height.
+                int? landingGround = _windowEnumerator.FindGroundBelowForLanding(checkCenterX, (int)Y, SpriteSize);
+                // During frame 3 the sprite bottom (Y + SpriteSize) must already reach the surface;
+                // after the animation ends, the check below allows it to stop up to 5 px short.
+                if (landingGround.HasValue && (Y + SpriteSize >= landingGround.Value))
                 {
                     // Snaps the sprite so its bottom rests on the surface. For example, ground at
                     // 600 and a SpriteSize of 32 give Y = 568.
@@ -70,10 +70,10 @@ namespace PictoRoam
             {
                 // Animation complete - check for landing
                 int checkCenterX = (int)X + 16;
-                int? landingGround = _windowEnumerator.FindGroundBelowForLanding(checkCenterX, (int)Y, 32);
+                int? landingGround = _windowEnumerator.FindGroundBelowForLanding(checkCenterX, (int)Y, SpriteSize);
                 // The 5 px slack catches a sprite that finished just above a surface. Without it
                 // the sprite would drop into StartFalling for a gap of a few pixels.
-                if (landingGround.HasValue && (Y + 32 >= landingGround.Value - 5))
+                if (landingGround.HasValue && (Y + SpriteSize >= landingGround.Value - 5))
                 {
                     Y = landingGround.Value - SpriteSize;
                     State = PictogramState.Standing;
@@ -540,7 +540,7 @@ namespace PictoRoam
                     _actionTimer = 0;
                     AnimationFrame = 3;
                     // A negative push moves the angle negative, toward the left of the anchor.
-                    // The exit test at line 516 waits for the angle to drop below -1.2.
+                    // The exit test below waits for the angle to drop below -1.2.
                     _wireSwingAngularVel = -0.08f; // give initial push
                 }
             }
@@ -557,18 +557,18 @@ namespace PictoRoam
                 
                 // === WALL CLIMB GRAB: if hitting a screen edge, grab the wall ===
                 Rectangle screen = Screen.PrimaryScreen.Bounds;
-                // The same 10 px margin is used at either screen edge, with 32 standing in for the
-                // sprite width. If TryGrabWall fails, the swing continues.
-                if (X <= 10 || X + 32 >= screen.Width - 10)
+                // The same 10 px margin is used at either screen edge. If TryGrabWall fails, the
+                // swing continues.
+                if (X <= 10 || X + SpriteSize >= screen.Width - 10)
                 {
                     if (TryGrabWall()) return;
                 }
                 
                 // === LANDING CHECK during swing ===
-                int? landingGround = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y, 32);
+                int? landingGround = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y, SpriteSize);
                 // A landing counts only while the swing still moves faster than 0.02 rad per tick.
                 // This keeps a near-stationary figure from latching onto ground just below it.
-                if (landingGround.HasValue && Y + 32 >= landingGround.Value - 5 && Math.Abs(_wireSwingAngularVel) > 0.02f)
+                if (landingGround.HasValue && Y + SpriteSize >= landingGround.Value - 5 && Math.Abs(_wireSwingAngularVel) > 0.02f)
                 {
                     Y = landingGround.Value - SpriteSize;
                     State = PictogramState.Standing;
@@ -594,7 +594,7 @@ namespace PictoRoam
                     AnimationFrame = 9;
                     
                     // Find landing target below
-                    int? landingG = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y + 50, 32);
+                    int? landingG = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y + 50, SpriteSize);
                     if (landingG.HasValue)
                     {
                         _wireSwingLandingX = X;
@@ -672,7 +672,7 @@ namespace PictoRoam
                     _actionTimer = 0;
                     AnimationFrame = 3;
                     // This mirrors the left swing: the positive push starts the angle rising
-                    // toward the exit at line 632, which waits for the angle to exceed +1.2.
+                    // toward the exit below, which waits for the angle to exceed +1.2.
                     _wireSwingAngularVel = 0.08f;
                 }
             }
@@ -687,13 +687,13 @@ namespace PictoRoam
                 
                 // === WALL CLIMB GRAB: if hitting a screen edge, grab the wall ===
                 Rectangle screen = Screen.PrimaryScreen.Bounds;
-                if (X <= 10 || X + 32 >= screen.Width - 10)
+                if (X <= 10 || X + SpriteSize >= screen.Width - 10)
                 {
                     if (TryGrabWall()) return;
                 }
                 
-                int? landingGround = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y, 32);
-                if (landingGround.HasValue && Y + 32 >= landingGround.Value - 5 && Math.Abs(_wireSwingAngularVel) > 0.02f)
+                int? landingGround = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y, SpriteSize);
+                if (landingGround.HasValue && Y + SpriteSize >= landingGround.Value - 5 && Math.Abs(_wireSwingAngularVel) > 0.02f)
                 {
                     Y = landingGround.Value - SpriteSize;
                     State = PictogramState.Standing;
@@ -715,7 +715,7 @@ namespace PictoRoam
                     _actionTimer = 0;
                     AnimationFrame = 9;
                     
-                    int? landingG = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y + 50, 32);
+                    int? landingG = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y + 50, SpriteSize);
                     if (landingG.HasValue)
                     {
                         _wireSwingLandingX = X;
@@ -804,13 +804,13 @@ namespace PictoRoam
                 
                 // === WALL CLIMB GRAB: if hitting a screen edge, grab the wall ===
                 Rectangle screen = Screen.PrimaryScreen.Bounds;
-                if (X <= 10 || X + 32 >= screen.Width - 10)
+                if (X <= 10 || X + SpriteSize >= screen.Width - 10)
                 {
                     if (TryGrabWall()) return;
                 }
                 
-                int? landingGround = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y, 32);
-                if (landingGround.HasValue && Y + 32 >= landingGround.Value - 5 && Math.Abs(_wireSwingAngularVel) > 0.02f)
+                int? landingGround = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y, SpriteSize);
+                if (landingGround.HasValue && Y + SpriteSize >= landingGround.Value - 5 && Math.Abs(_wireSwingAngularVel) > 0.02f)
                 {
                     Y = landingGround.Value - SpriteSize;
                     State = PictogramState.Standing;
@@ -835,7 +835,7 @@ namespace PictoRoam
                     
                     // Landing is probed from the anchor point, not the figure, so the figure ends
                     // at the anchor, on the window the wire hung from or 30 px below it.
-                    int? landingG = _windowEnumerator.FindGroundBelowForLanding((int)_wireSwingAnchorX, (int)_wireSwingAnchorY + 30, 32);
+                    int? landingG = _windowEnumerator.FindGroundBelowForLanding((int)_wireSwingAnchorX, (int)_wireSwingAnchorY + 30, SpriteSize);
                     if (landingG.HasValue)
                     {
                         _wireSwingLandingX = _wireSwingAnchorX;
@@ -923,13 +923,13 @@ namespace PictoRoam
                 
                 // === WALL CLIMB GRAB: if hitting a screen edge, grab the wall ===
                 Rectangle screen = Screen.PrimaryScreen.Bounds;
-                if (X <= 10 || X + 32 >= screen.Width - 10)
+                if (X <= 10 || X + SpriteSize >= screen.Width - 10)
                 {
                     if (TryGrabWall()) return;
                 }
                 
-                int? landingGround = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y, 32);
-                if (landingGround.HasValue && Y + 32 >= landingGround.Value - 5 && Math.Abs(_wireSwingAngularVel) > 0.02f)
+                int? landingGround = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y, SpriteSize);
+                if (landingGround.HasValue && Y + SpriteSize >= landingGround.Value - 5 && Math.Abs(_wireSwingAngularVel) > 0.02f)
                 {
                     Y = landingGround.Value - SpriteSize;
                     State = PictogramState.Standing;
@@ -952,7 +952,7 @@ namespace PictoRoam
                     _actionTimer = 0;
                     AnimationFrame = 13;
                     
-                    int? landingG = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y + 50, 32);
+                    int? landingG = _windowEnumerator.FindGroundBelowForLanding((int)X + 16, (int)Y + 50, SpriteSize);
                     if (landingG.HasValue)
                     {
                         _wireSwingLandingX = X;
