@@ -516,8 +516,8 @@ namespace PictoRoam
             {
                 windowHwnd = _windowRectsWithHandles[windowIndex].handle;
             }
-            nint target2 = _cachedDesktopWindow;
-            nint target3 = _cachedShellWindow;
+            nint desktopWindow = _cachedDesktopWindow;
+            nint shellWindow = _cachedShellWindow;
 
             // 床のY座標すぐ下（少し食い込んだ位置）を調査
             int[] checkOffsets = _groundInvalidCheckOffsets;
@@ -537,7 +537,7 @@ namespace PictoRoam
 
                     // The taskbar, the desktop window and the shell window show through as
                     // background and are not treated as covering the floor.
-                    if (hWnd != _taskbarHandle && hWnd != target2 && hWnd != target3)
+                    if (hWnd != _taskbarHandle && hWnd != desktopWindow && hWnd != shellWindow)
                         return true;
                 }
             }
@@ -589,8 +589,8 @@ namespace PictoRoam
             // キャラクターの足元(Y下部)あたりで判定する
             int checkY = y + characterHeight;
             
-            nint windowBelowHwnd = _cachedDesktopWindow;
-            nint windowBelow2Hwnd = _cachedShellWindow;
+            nint desktopWindow = _cachedDesktopWindow;
+            nint shellWindow = _cachedShellWindow;
             
             // 背景 Progman とデスクトップは範囲外として扱う
             int[] offsets = _coveredCheckYOffsets;
@@ -601,7 +601,7 @@ namespace PictoRoam
                 int cy = checkY + offset;
                 nint hWnd = WindowFromPointCached(x, cy);
                 if (hWnd != IntPtr.Zero && hWnd != _excludeHandle && !IsOwnProcessWindow(hWnd) && 
-                    hWnd != _taskbarHandle && hWnd != windowBelowHwnd && hWnd != windowBelow2Hwnd)
+                    hWnd != _taskbarHandle && hWnd != desktopWindow && hWnd != shellWindow)
                 {
                     // 最前列のウィンドウ矩形
                     var ws = GetAllWindowRectsWithHandles();
