@@ -408,9 +408,9 @@ namespace PictoRoam
         /// Find a good wire anchor point near the character.
         /// For left swing: prefer windows/surfaces to the left.
         /// For right swing: prefer windows/surfaces to the right.
-        /// For up swing: prefer windows/surfaces above.
+        /// For up swing: prefer windows/surfaces above; a null side searches neither side.
         /// </summary>
-        private (float x, float y, bool found) FindWireAnchorPoint(bool preferLeft, bool preferUp)
+        private (float x, float y, bool found) FindWireAnchorPoint(bool? preferLeft, bool preferUp)
         {
             var windows = _windowEnumerator.GetAllWindowRects();
             Rectangle screen = Screen.PrimaryScreen.Bounds;
@@ -425,7 +425,7 @@ namespace PictoRoam
                 if (win.Width < 50 || win.Height < 30) continue;
                 
                 // For left swings: find window tops on the left side
-                if (preferLeft && win.Left < X && win.Top < Y)
+                if (preferLeft == true && win.Left < X && win.Top < Y)
                 {
                     float dist = (float)Math.Sqrt(Math.Pow(win.Left - X, 2) + Math.Pow(win.Top - Y, 2));
                     // Anchors must be more than 80 and less than 350 px away, so the swing is
@@ -440,7 +440,7 @@ namespace PictoRoam
                 }
                 
                 // For right swings: find window tops on the right side
-                if (!preferLeft && win.Right > X && win.Top < Y)
+                if (preferLeft == false && win.Right > X && win.Top < Y)
                 {
                     float dist = (float)Math.Sqrt(Math.Pow(win.Right - X, 2) + Math.Pow(win.Top - Y, 2));
                     if (dist > 80 && dist < 350 && dist < bestDist)
@@ -474,13 +474,13 @@ namespace PictoRoam
                 // When no window qualifies, the wire hooks the screen edge 150 px above the
                 // figure, with Y clamped to 0. The 100 px margin keeps the figure from using an
                 // edge it is already hugging.
-                if (preferLeft && X > 100)
+                if (preferLeft == true && X > 100)
                 {
                     bestX = 0;
                     bestY = Math.Max(0, Y - 150);
                     found = true;
                 }
-                else if (!preferLeft && X < screen.Width - 100)
+                else if (preferLeft == false && X < screen.Width - 100)
                 {
                     bestX = screen.Width;
                     bestY = Math.Max(0, Y - 150);
@@ -757,7 +757,7 @@ namespace PictoRoam
         
         private void StartWireSwingUp()
         {
-            var wire = FindWireAnchorPoint(false, true);
+            var wire = FindWireAnchorPoint(null, true);
             if (!wire.found) { State = PictogramState.Standing; return; }
             
             _wireSwingAnchorX = wire.x;

@@ -175,6 +175,27 @@ public class PictogramCharacterTests
     }
 
     [Fact]
+    public void UpSwingHangsFromAWindowOverheadOrTheTopOfTheScreenNotASide()
+    {
+        var anchorX = typeof(PictogramCharacter).GetField("_wireSwingAnchorX", BindingFlags.NonPublic | BindingFlags.Instance)!;
+        var anchorY = typeof(PictogramCharacter).GetField("_wireSwingAnchorY", BindingFlags.NonPublic | BindingFlags.Instance)!;
+        DesktopLayout.Use("400 560 300 190 Calc Calculator", "500 200 300 300 Notepad Editor", $"0 {TaskbarTop} 1280 40 Shell_TrayWnd");
+        _enumerator.ForceUpdate();
+        var figure = Add();
+        Place(figure, 600, TaskbarTop - 32, PictogramState.Standing, facingRight: true);
+        Call<object?>(figure, "StartWireSwingUp");
+        Assert.Equal(PictogramState.WireSwingUp, figure.State);
+        Assert.InRange((float)anchorX.GetValue(figure)!, 580, 620);
+        Assert.Equal(500f, anchorY.GetValue(figure));
+
+        DesktopLayout.Use($"0 {TaskbarTop} 1280 40 Shell_TrayWnd");
+        _enumerator.ForceUpdate();
+        Call<object?>(figure, "StartWireSwingUp");
+        Assert.InRange((float)anchorX.GetValue(figure)!, 550, 650);
+        Assert.Equal(0f, anchorY.GetValue(figure));
+    }
+
+    [Fact]
     public void WireAnchorIsKeptWithinReachAndOnScreen()
     {
         var figure = Add();
